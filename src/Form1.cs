@@ -254,6 +254,10 @@ namespace WidgetConfigFileGenerator
                 // the current directory. File.Create overwrites any existing package of that name.
                 ZipOutputStream zipOStream = new ZipOutputStream(fs);
 
+                // The start page, the icon and config.xml always go into the package.
+                foreach (string sName in sNames)
+                    CompressFile(zipOStream, sName);
+
                 foreach (TreeNode node in treeView1.Nodes)
                 {
                     if (node.Checked == false) continue;

@@ -105,5 +105,61 @@ namespace WidgetConfigFileGenerator.Tests
             folder.Checked = false;
             Assert.False(folder.Nodes[0].Checked);
         }
+
+        [Fact]
+        public void Create_WritesConfigAndPackageWithStartPageIconConfigAndTickedFiles()
+        {
+            Fill("txtWidgetName", "Clock", "txtWidgetFile", "index.html", "txtWidgetIcon", "icon.png",
+                 "txtWidgetDescription", "Shows the time", "txtWidgetID", "http://example.org/clock",
+                 "txtWidgetVersion", "1.0", "txtAuthorName", "Ann", "txtAuthorEmail", "ann@example.org",
+                 "txtAuthorURL", "http://example.org");
+            Node("img").Checked = true;
+
+            Assert.True(Create());
+
+            XNamespace w = "http://www.w3.org/ns/widgets";
+            XElement widget = XDocument.Load("config.xml").Root;
+            Assert.Equal(w + "widget", widget.Name);
+            Assert.Equal("1.0", (string)widget.Attribute("version"));
+            Assert.Equal("http://example.org/clock", (string)widget.Attribute("id"));
+            Assert.Equal("Clock", (string)widget.Element(w + "name"));
+            XElement author = widget.Element(w + "author");
+            Assert.Equal(new[] { "http://example.org", "ann@example.org", "Ann" },
+                new[] { (string)author.Attribute("href"), (string)author.Attribute("email"), author.Value });
+            Assert.Equal("index.html", (string)widget.Element(w + "content").Attribute("src"));
+            Assert.Equal("icon.png", (string)widget.Element(w + "icon").Attribute("src"));
+            Assert.Equal("Shows the time", (string)widget.Element(w + "description"));
+
+            using (var zip = new ZipFile("index.wgt"))
+            {
+                Assert.Equal(new[] { "index.html", "icon.png", "config.xml", "img/a.png" },
+                    zip.Cast<ZipEntry>().Select(e => e.Name).ToArray());
+                foreach (var entry in new[] { "index.html", "icon.png", "config.xml", "img/a.png" })
+                {
+                    var bytes = new MemoryStream();
+                    zip.GetInputStream(zip.GetEntry(entry)).CopyTo(bytes);
+                    Assert.Equal(File.ReadAllBytes(entry), bytes.ToArray());
+                }
+            }
+        }
+
+        [Fact]
+        public void Create_WithEmptyRequiredFields_FlagsEachAndWritesNothing()
+        {
+            Fill("txtWidgetName", "Clock", "txtWidgetIcon", "icon.png");
+
+            Assert.False(Create());
+
+            Assert.False(File.Exists("config.xml"));
+            Assert.Equal("", ErrorOf("txtWidgetName"));
+            Assert.Equal("", ErrorOf("txtWidgetIcon"));
+            Assert.Equal("", ErrorOf("txtWidgetDescription"));
+            foreach (var flagged in new[] { "txtWidgetFile", "lbWidgetDescription", "txtWidgetID", "txtWidgetVersion" })
+                Assert.NotEqual("", ErrorOf(flagged));
+
+            Fill("txtWidgetFile", "index.html", "txtWidgetDescription", "Shows the time");
+            Assert.Equal("", ErrorOf("txtWidgetFile"));
+            Assert.Equal("", ErrorOf("lbWidgetDescription"));
+        }
     }
 }
