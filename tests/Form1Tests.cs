@@ -161,5 +161,35 @@ namespace WidgetConfigFileGenerator.Tests
             Assert.Equal("", ErrorOf("txtWidgetFile"));
             Assert.Equal("", ErrorOf("lbWidgetDescription"));
         }
+
+        [Fact]
+        public void LanguageMenu_SwitchesTheWindowAndRemembersTheChoice()
+        {
+            var settings = (SettingsBase)typeof(Form1).Assembly.GetType("WidgetConfigFileGenerator.Properties.Settings")
+                .GetProperty("Default").GetValue(null);
+            object saved = settings["UICulture"];
+            CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture, culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                ClickMenu("mnuChinese");
+                Assert.Equal("Widget 設定檔產生器", form.Text);
+                Assert.Equal("名稱：", Find<Label>("label1").Text);
+                Assert.Equal("zh-TW", settings["UICulture"]);
+                Create();
+                Assert.Equal("請輸入 Widget 的名稱。", ErrorOf("txtWidgetName"));
+
+                ClickMenu("mnuEnglish");
+                Assert.Equal("Widget Config File Generator", form.Text);
+                Assert.Equal("Name:", Find<Label>("label1").Text);
+                Assert.Equal("en-US", settings["UICulture"]);
+            }
+            finally
+            {
+                settings["UICulture"] = saved;
+                settings.Save();
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
