@@ -130,11 +130,11 @@ namespace WidgetConfigFileGenerator.Tests
             Assert.Equal("icon.png", (string)widget.Element(w + "icon").Attribute("src"));
             Assert.Equal("Shows the time", (string)widget.Element(w + "description"));
 
+            string[] entries = { "index.html", "icon.png", "config.xml", "img/a.png" };
             using (var zip = new ZipFile("index.wgt"))
             {
-                Assert.Equal(new[] { "index.html", "icon.png", "config.xml", "img/a.png" },
-                    zip.Cast<ZipEntry>().Select(e => e.Name).ToArray());
-                foreach (var entry in new[] { "index.html", "icon.png", "config.xml", "img/a.png" })
+                Assert.Equal(entries, zip.Cast<ZipEntry>().Select(e => e.Name).ToArray());
+                foreach (var entry in entries)
                 {
                     var bytes = new MemoryStream();
                     zip.GetInputStream(zip.GetEntry(entry)).CopyTo(bytes);
