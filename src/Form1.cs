@@ -74,7 +74,7 @@ namespace WidgetConfigFileGenerator
         {
             TreeNode newNode = treeView1.Nodes.Add(dirName);
 
-            DirectoryInfo dir = new DirectoryInfo(dirName);
+            DirectoryInfo dir = new DirectoryInfo(Path.Combine(Application.StartupPath, dirName));
 
             foreach (FileInfo file in dir.GetFiles())
             {
@@ -100,7 +100,7 @@ namespace WidgetConfigFileGenerator
             foreach (DirectoryInfo subdir in dir.GetDirectories())
             {
                 // Only the folder's name is stored, not its full path. The node text is later used
-                // as a path relative to the current directory, both for reading the file and for
+                // as a path relative to the program's folder, both for reading the file and for
                 // naming the zip entry.
                 AddDirectoryFile(subdir.Name);
             }
@@ -182,7 +182,7 @@ namespace WidgetConfigFileGenerator
             if (IsOk)
             {
                 //Create a file for writing UTF-8
-                XmlTextWriter textWritter = new XmlTextWriter("config.xml", System.Text.Encoding.UTF8);
+                XmlTextWriter textWritter = new XmlTextWriter(Path.Combine(Application.StartupPath, "config.xml"), System.Text.Encoding.UTF8);
 
                 //開始寫入
                 textWritter.WriteStartDocument();
@@ -248,41 +248,49 @@ namespace WidgetConfigFileGenerator
                 };
 
                 //==========Widget===========
-                FileStream fs = File.Create(ozipName);
+                FileStream fs = File.Create(Path.Combine(Application.StartupPath, ozipName));
 
                 // The package is named after the start page, so "index.html" gives "index.wgt" in
-                // the current directory. File.Create overwrites any existing package of that name.
+                // the program's folder. File.Create overwrites any existing package of that name.
                 ZipOutputStream zipOStream = new ZipOutputStream(fs);
 
-                // The start page, the icon and config.xml always go into the package.
-                foreach (string sName in sNames)
-                    CompressFile(zipOStream, sName);
-
-                foreach (TreeNode node in treeView1.Nodes)
+                try
                 {
-                    if (node.Checked == false) continue;
+                    // The start page, the icon and config.xml always go into the package.
+                    foreach (string sName in sNames)
+                        CompressFile(zipOStream, sName);
 
-                    // A top-level node with no children is treated as a loose file in the startup
-                    // folder and zipped under its bare name.
-                    if (node.Nodes.Count == 0)   //無子目錄
+                    foreach (TreeNode node in treeView1.Nodes)
                     {
-                        CompressFile(zipOStream, node.Text);
-                        continue;
-                    }
-                    foreach (TreeNode child in node.Nodes)
-                    {
-                        if (child.Checked == false) continue;
+                        if (node.Checked == false) continue;
 
-                        // For example, "img" and "a.png" give "img\a.png". That one string is both
-                        // the file read from disk and the entry name inside the package.
-                        CompressFile(zipOStream, node.Text + "\\" + child.Text);
+                        // A top-level node with the file image is a loose file in the program's
+                        // folder and is zipped under its bare name. A folder adds only its ticked
+                        // files, so an empty folder adds nothing.
+                        if (node.ImageIndex == 2)   //無子目錄
+                        {
+                            CompressFile(zipOStream, node.Text);
+                            continue;
+                        }
+                        foreach (TreeNode child in node.Nodes)
+                        {
+                            if (child.Checked == false) continue;
+
+                            // For example, "img" and "a.png" give "img\a.png". That one string is both
+                            // the file read from disk and the entry name, which the zip stores as
+                            // "img/a.png".
+                            CompressFile(zipOStream, node.Text + "\\" + child.Text);
+                        }
                     }
+
+                    // Finish writes the zip's central directory. Without it the .wgt cannot be read.
+                    zipOStream.Finish();
                 }
-
-                // Finish writes the zip's central directory. Without it the .wgt cannot be read.
-                // Close also closes the underlying file stream.
-                zipOStream.Finish();
-                zipOStream.Close();
+                finally
+                {
+                    // Close also closes the underlying file stream, even when adding a file failed.
+                    zipOStream.Close();
+                }
                 //=========================
 
                 MessageBox.Show(Resource1.strCreateSuccess);
@@ -298,7 +306,7 @@ namespace WidgetConfigFileGenerator
             // to this entry until the next PutNextEntry.
             zipOStream.PutNextEntry(en);
 
-            FileStream fs = File.OpenRead(FileName);
+            FileStream fs = File.OpenRead(Path.Combine(Application.StartupPath, FileName));
 
             try
             {

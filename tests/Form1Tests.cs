@@ -13,8 +13,9 @@ using Xunit;
 namespace WidgetConfigFileGenerator.Tests
 {
     /// <summary>
-    /// Drives Form1 as a user does, in the test exe's own folder: Form1 lists Application.StartupPath
-    /// and reads and writes relative to the current directory, so the two are made the same.
+    /// Drives Form1 as a user does, in the test exe's own folder, which Form1 lists, reads and writes.
+    /// Form1 starts and creates while the current directory is elsewhere, as when the program is
+    /// started from another folder or a file dialog moves it.
     /// </summary>
     public class Form1Tests : IDisposable
     {
@@ -24,12 +25,15 @@ namespace WidgetConfigFileGenerator.Tests
         {
             Directory.SetCurrentDirectory(Application.StartupPath);
             Directory.CreateDirectory("img");
+            Directory.CreateDirectory("empty");
             File.WriteAllBytes(Path.Combine("img", "a.png"), new byte[] { 1, 2, 3 });
             File.WriteAllText("index.html", "<html></html>");
             File.WriteAllBytes("icon.png", new byte[] { 4, 5 });
             File.Delete("config.xml");
             form = new Form1();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
             form.Show();
+            Directory.SetCurrentDirectory(Application.StartupPath);
         }
 
         public void Dispose()
@@ -75,7 +79,9 @@ namespace WidgetConfigFileGenerator.Tests
                     }
                 };
                 timer.Start();
+                Directory.SetCurrentDirectory(Path.GetTempPath());
                 Find<Button>("btnCreate").PerformClick();
+                Directory.SetCurrentDirectory(Application.StartupPath);
             }
             return shown;
         }
@@ -114,6 +120,7 @@ namespace WidgetConfigFileGenerator.Tests
                  "txtWidgetVersion", "1.0", "txtAuthorName", "Ann", "txtAuthorEmail", "ann@example.org",
                  "txtAuthorURL", "http://example.org");
             Node("img").Checked = true;
+            Node("empty").Checked = true;
 
             Assert.True(Create());
 
